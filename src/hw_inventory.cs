@@ -74,10 +74,6 @@ namespace InvokeLibQxt {
             return new hw_inventory(value);
         }
         
-        public static implicit operator hw_inventory (StructPtr<InvokeLibQxt.Internal.hw_inventory> value) {
-            return new hw_inventory(value);
-        }
-        
         /// <summary>
         /// Wraps an existing pointer without allocating memory.
         /// </summary>

@@ -74,10 +74,6 @@ namespace InvokeLibQxt {
             return new intHandler(value);
         }
         
-        public static implicit operator intHandler (StructPtr<InvokeLibQxt.Internal.intHandler> value) {
-            return new intHandler(value);
-        }
-        
         /// <summary>
         /// The conversion from IntPtr wraps existing memory and allocates nothing. Zero gives a
         /// wrapper over a null address, not null.

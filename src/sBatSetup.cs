@@ -74,10 +74,6 @@ namespace InvokeLibQxt {
             return new sBatSetup(value);
         }
         
-        public static implicit operator sBatSetup (StructPtr<InvokeLibQxt.Internal.sBatSetup> value) {
-            return new sBatSetup(value);
-        }
-        
         /// <summary>
         /// Wraps existing memory without allocating. Writes change the native block directly.
         /// </summary>

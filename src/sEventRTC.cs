@@ -74,10 +74,6 @@ namespace InvokeLibQxt {
             return new sEventRTC(value);
         }
         
-        public static implicit operator sEventRTC (StructPtr<InvokeLibQxt.Internal.sEventRTC> value) {
-            return new sEventRTC(value);
-        }
-        
         /// <summary>
         /// Wraps an existing pointer without allocating memory.
         /// </summary>

@@ -73,10 +73,6 @@ namespace InvokeLibQxt {
             return new sIntrusionSetup(value);
         }
         
-        public static implicit operator sIntrusionSetup (StructPtr<InvokeLibQxt.Internal.sIntrusionSetup> value) {
-            return new sIntrusionSetup(value);
-        }
-        
         /// <summary>
         /// The conversion from IntPtr wraps foreign memory. Writes go straight into that memory.
         /// </summary>
