@@ -103,7 +103,7 @@ static void fire(int kind, int_handler_fn handler, int value, int value2, int ac
 
 static int fits(int offset, int length, int size)
 {
-    return offset >= 0 && length >= 0 && offset + length <= size;
+    return offset >= 0 && length >= 0 && offset <= size - length;
 }
 
 /* ---- identity ---- */
