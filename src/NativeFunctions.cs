@@ -30,12 +30,11 @@ namespace InvokeLibQxt
 			IPinnable p1; IPin pp1 = default(IPin); IntPtr pi1 = default(IntPtr);
 			try
 			{
-			byte i0 = frequency;
 			p1 = BatteryCallBack;
 			// Pin is taken only for a non-null argument, and the finally block checks for exactly
 			// that case before disposing.
 			if (p1 != null) { pp1 = p1.Pin(); pi1 = pp1.Pointer; }
-			return qxt_battery_check(i0, pi1);
+			return qxt_battery_check(frequency, pi1);
 
 			}
 			finally
@@ -58,13 +57,10 @@ namespace InvokeLibQxt
 			IPinnable p3; IPin pp3 = default(IPin); IntPtr pi3 = default(IntPtr);
 			try
 			{
-			int i0 = value_low;
-			int i1 = value_high;
-			byte i2 = trigger;
 			p3 = interruptHandler;
 			// With a null handler, native code receives IntPtr.Zero for the handler argument.
 			if (p3 != null) { pp3 = p3.Pin(); pi3 = pp3.Pointer; }
-			return qxt_din_interrupts(i0, i1, i2, pi3);
+			return qxt_din_interrupts(value_low, value_high, trigger, pi3);
 
 			}
 			finally
@@ -103,12 +99,9 @@ namespace InvokeLibQxt
 			IPinnable p3; IPin pp3 = default(IPin); IntPtr pi3 = default(IntPtr);
 			try
 			{
-			int i0 = action;
-			int i1 = low_bitmask;
-			int i2 = high_bitmask;
 			p3 = callbackfunction;
 			if (p3 != null) { pp3 = p3.Pin(); pi3 = pp3.Pointer; }
-			return qxt_douts_supervision(i0, i1, i2, pi3);
+			return qxt_douts_supervision(action, low_bitmask, high_bitmask, pi3);
 
 			}
 			finally
@@ -130,19 +123,12 @@ namespace InvokeLibQxt
 			IPinnable p5; IPin pp5 = default(IPin); IntPtr pi5 = default(IntPtr);
 			try
 			{
-			byte i0 = device;
-			byte i1 = hash_type;
-			int i2 = start_addr;
-			int i3 = stop_addr;
 			p4 = seed;
 			if (p4 != null) { pp4 = p4.Pin(); pi4 = pp4.Pointer; }
-			// The seed pointer is captured before the digest is pinned, so both pointers are ready
-			// when the single native call runs.
-			IntPtr pp42 = pi4;
 			p5 = digest;
 			if (p5 != null) { pp5 = p5.Pin(); pi5 = pp5.Pointer; }
 			// force_reload is passed straight through. Only seed and digest need pinning.
-			return qxt_hash(i0, i1, i2, i3, pp42, pi5, force_reload);
+			return qxt_hash(device, hash_type, start_addr, stop_addr, pi4, pi5, force_reload);
 
 			}
 			finally
@@ -281,11 +267,9 @@ namespace InvokeLibQxt
 			IPinnable p2; IPin pp2 = default(IPin); IntPtr pi2 = default(IntPtr);
 			try
 			{
-			byte i0 = address;
-			byte i1 = length;
 			p2 = chunk;
 			if (p2 != null) { pp2 = p2.Pin(); pi2 = pp2.Pointer; }
-			return qxt_i2c_readblock(i0, i1, pi2);
+			return qxt_i2c_readblock(address, length, pi2);
 
 			}
 			finally
@@ -311,11 +295,9 @@ namespace InvokeLibQxt
 			IPinnable p2; IPin pp2 = default(IPin); IntPtr pi2 = default(IntPtr);
 			try
 			{
-			byte i0 = address;
-			byte i1 = length;
 			p2 = chunk;
 			if (p2 != null) { pp2 = p2.Pin(); pi2 = pp2.Pointer; }
-			return qxt_i2c_writeblock(i0, i1, pi2);
+			return qxt_i2c_writeblock(address, length, pi2);
 
 			}
 			finally
@@ -367,12 +349,9 @@ namespace InvokeLibQxt
 			{
 			p0 = Data;
 			if (p0 != null) { pp0 = p0.Pin(); pi0 = pp0.Pointer; }
-			// The Data pointer is kept in its own local before keystatus is pinned. The second pin
-			// therefore cannot change the first argument.
-			IntPtr pp02 = pi0;
 			p1 = keystatus;
 			if (p1 != null) { pp1 = p1.Pin(); pi1 = pp1.Pointer; }
-			return qxt_key_get(pp02, pi1, keynumber);
+			return qxt_key_get(pi0, pi1, keynumber);
 
 			}
 			finally
@@ -413,10 +392,9 @@ namespace InvokeLibQxt
 			IPinnable p1; IPin pp1 = default(IPin); IntPtr pi1 = default(IntPtr);
 			try
 			{
-			byte i0 = keynumber;
 			p1 = keystatus;
 			if (p1 != null) { pp1 = p1.Pin(); pi1 = pp1.Pointer; }
-			return qxt_key_status(i0, pi1);
+			return qxt_key_status(keynumber, pi1);
 
 			}
 			finally
@@ -477,10 +455,9 @@ namespace InvokeLibQxt
 			IPinnable p1; IPin pp1 = default(IPin); IntPtr pi1 = default(IntPtr);
 			try
 			{
-			int i0 = command;
 			p1 = interruptHandler;
 			if (p1 != null) { pp1 = p1.Pin(); pi1 = pp1.Pointer; }
-			return qxt_settime_interrupt(i0, pi1);
+			return qxt_settime_interrupt(command, pi1);
 
 			}
 			finally
@@ -570,13 +547,9 @@ namespace InvokeLibQxt
 			IPinnable p4; IPin pp4 = default(IPin); IntPtr pi4 = default(IntPtr);
 			try
 			{
-			byte i0 = mode;
-			int i1 = value;
-			int i2 = parameter;
-			int i3 = extendedparameter;
 			p4 = interruptHandler;
 			if (p4 != null) { pp4 = p4.Pin(); pi4 = pp4.Pointer; }
-			return qxt_std_interrupts(i0, i1, i2, i3, pi4);
+			return qxt_std_interrupts(mode, value, parameter, extendedparameter, pi4);
 
 			}
 			finally
@@ -594,10 +567,9 @@ namespace InvokeLibQxt
 			IPinnable p1; IPin pp1 = default(IPin); IntPtr pi1 = default(IntPtr);
 			try
 			{
-			byte i0 = battery;
 			p1 = batteryLevel;
 			if (p1 != null) { pp1 = p1.Pin(); pi1 = pp1.Pointer; }
-			return qxt_std_readbat(i0, pi1);
+			return qxt_std_readbat(battery, pi1);
 
 			}
 			finally
@@ -620,15 +592,11 @@ namespace InvokeLibQxt
 			{
 			p0 = battery_0_lvl;
 			if (p0 != null) { pp0 = p0.Pin(); pi0 = pp0.Pointer; }
-			// Each earlier pointer is saved before the next argument is pinned. All three are then
-			// passed in one call.
-			IntPtr pp02 = pi0;
 			p1 = battery_1_lvl;
 			if (p1 != null) { pp1 = p1.Pin(); pi1 = pp1.Pointer; }
-			IntPtr pp12 = pi1;
 			p2 = battery_2_lvl;
 			if (p2 != null) { pp2 = p2.Pin(); pi2 = pp2.Pointer; }
-			return qxt_std_readbatteries(pp02, pp12, pi2, force_reading);
+			return qxt_std_readbatteries(pi0, pi1, pi2, force_reading);
 
 			}
 			finally
@@ -674,14 +642,9 @@ namespace InvokeLibQxt
 			IPinnable p5; IPin pp5 = default(IPin); IntPtr pi5 = default(IntPtr);
 			try
 			{
-			int i0 = Signal;
-			int i1 = Level;
-			int i2 = Min_value;
-			int i3 = Max_value;
-			int i4 = Action;
 			p5 = Callback_function;
 			if (p5 != null) { pp5 = p5.Pin(); pi5 = pp5.Pointer; }
-			return qxt_width_detection(i0, i1, i2, i3, i4, pi5);
+			return qxt_width_detection(Signal, Level, Min_value, Max_value, Action, pi5);
 
 			}
 			finally
@@ -700,11 +663,9 @@ namespace InvokeLibQxt
 			IPinnable p2; IPin pp2 = default(IPin); IntPtr pi2 = default(IntPtr);
 			try
 			{
-			Int16 i0 = address;
-			byte i1 = length;
 			p2 = chunk;
 			if (p2 != null) { pp2 = p2.Pin(); pi2 = pp2.Pointer; }
-			return qxt_I2CWA_readblock(i0, i1, pi2);
+			return qxt_I2CWA_readblock(address, length, pi2);
 
 			}
 			finally
@@ -724,11 +685,9 @@ namespace InvokeLibQxt
 			IPinnable p2; IPin pp2 = default(IPin); IntPtr pi2 = default(IntPtr);
 			try
 			{
-			Int16 i0 = address;
-			byte i1 = length;
 			p2 = chunk;
 			if (p2 != null) { pp2 = p2.Pin(); pi2 = pp2.Pointer; }
-			return qxt_I2CWA_writeblock(i0, i1, pi2);
+			return qxt_I2CWA_writeblock(address, length, pi2);
 
 			}
 			finally
