@@ -28,16 +28,10 @@ namespace InvokeLibQxt {
         private void InvokeInternal([System.Runtime.InteropServices.InAttribute()] System.IntPtr intHand) {
             // Pins accumulated by an earlier call are released before this call runs.
             this.ReleasePins();
-            try {
-                intHandler _intHand_unmarshaled;
-                global::System.IntPtr _intHand_native_in = intHand;
-                // A null pointer from native code reaches the handler as null rather than as a
-                // wrapper around address zero.
-                _intHand_unmarshaled = (_intHand_native_in == global::System.IntPtr.Zero ? default(intHandler) : new intHandler(_intHand_native_in));
-                this._managedDelegate(_intHand_unmarshaled);
-            }
-            finally {
-            }
+            // A null pointer from native code reaches the handler as null rather than as a
+            // wrapper around address zero.
+            intHandler _intHand_unmarshaled = (intHand == global::System.IntPtr.Zero ? default(intHandler) : new intHandler(intHand));
+            this._managedDelegate(_intHand_unmarshaled);
         }
         
         /// <summary>
@@ -51,20 +45,19 @@ namespace InvokeLibQxt {
             PInvoker.Marshal.IPin _intHand_pin = default(PInvoker.Marshal.IPin);
             global::System.IntPtr _intHand_native;
             try {
-                qxt_battery_check_BatteryCallBack_Delegate.qxt_battery_check_BatteryCallBack_NativeDelegate _nativeDelegate = this._nativeDelegate;
                 // A null intHand gives a null pinnable, and zero is passed to native code.
-                _intHand_pinnable = ((PInvoker.Marshal.IPinnable)(intHand));
-                _intHand_native = ((global::System.IntPtr)(0));
-                if ((_intHand_pinnable != null)) {
+                _intHand_pinnable = intHand;
+                _intHand_native = global::System.IntPtr.Zero;
+                if (_intHand_pinnable != null) {
                     // The pin keeps the managed memory fixed while native code runs. It is
                     // disposed in the finally block even if the callee throws.
                     _intHand_pin = _intHand_pinnable.Pin();
                     _intHand_native = _intHand_pin.Pointer;
                 }
-                _nativeDelegate(_intHand_native);
+                this._nativeDelegate(_intHand_native);
             }
             finally {
-                if ((_intHand_pin != null)) {
+                if (_intHand_pin != null) {
                     _intHand_pin.Dispose();
                 }
             }

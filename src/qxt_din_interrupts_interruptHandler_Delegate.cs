@@ -27,15 +27,9 @@ namespace InvokeLibQxt {
         /// </summary>
         private void InvokeInternal([System.Runtime.InteropServices.InAttribute()] System.IntPtr intHand) {
             this.ReleasePins();
-            try {
-                intHandler _intHand_unmarshaled;
-                global::System.IntPtr _intHand_native_in = intHand;
-                // A null native pointer reaches the handler as null.
-                _intHand_unmarshaled = (_intHand_native_in == global::System.IntPtr.Zero ? default(intHandler) : new intHandler(_intHand_native_in));
-                this._managedDelegate(_intHand_unmarshaled);
-            }
-            finally {
-            }
+            // A null native pointer reaches the handler as null.
+            intHandler _intHand_unmarshaled = (intHand == global::System.IntPtr.Zero ? default(intHandler) : new intHandler(intHand));
+            this._managedDelegate(_intHand_unmarshaled);
         }
         
         /// <summary>
@@ -49,19 +43,18 @@ namespace InvokeLibQxt {
             PInvoker.Marshal.IPin _intHand_pin = default(PInvoker.Marshal.IPin);
             global::System.IntPtr _intHand_native;
             try {
-                qxt_din_interrupts_interruptHandler_Delegate.qxt_din_interrupts_interruptHandler_NativeDelegate _nativeDelegate = this._nativeDelegate;
-                _intHand_pinnable = ((PInvoker.Marshal.IPinnable)(intHand));
-                _intHand_native = ((global::System.IntPtr)(0));
-                if ((_intHand_pinnable != null)) {
+                _intHand_pinnable = intHand;
+                _intHand_native = global::System.IntPtr.Zero;
+                if (_intHand_pinnable != null) {
                     // The pin lasts only for the native call and is disposed in finally.
                     _intHand_pin = _intHand_pinnable.Pin();
                     _intHand_native = _intHand_pin.Pointer;
                 }
                 // If intHand was null, native code receives a zero pointer.
-                _nativeDelegate(_intHand_native);
+                this._nativeDelegate(_intHand_native);
             }
             finally {
-                if ((_intHand_pin != null)) {
+                if (_intHand_pin != null) {
                     _intHand_pin.Dispose();
                 }
             }

@@ -24,15 +24,9 @@ namespace InvokeLibQxt {
         /// </summary>
         private void InvokeInternal([System.Runtime.InteropServices.InAttribute()] System.IntPtr port) {
             this.ReleasePins();
-            try {
-                PInvoker.Marshal.ArrayPtr<int> _port_unmarshaled;
-                global::System.IntPtr _port_native_in = port;
-                // Zero becomes a null ArrayPtr rather than an empty array.
-                _port_unmarshaled = (_port_native_in == global::System.IntPtr.Zero ? default(PInvoker.Marshal.ArrayPtr<int>) : new PInvoker.Marshal.ArrayPtr<int>(_port_native_in));
-                this._managedDelegate(_port_unmarshaled);
-            }
-            finally {
-            }
+            // Zero becomes a null ArrayPtr rather than an empty array.
+            PInvoker.Marshal.ArrayPtr<int> _port_unmarshaled = (port == global::System.IntPtr.Zero ? default(PInvoker.Marshal.ArrayPtr<int>) : new PInvoker.Marshal.ArrayPtr<int>(port));
+            this._managedDelegate(_port_unmarshaled);
         }
         
         /// <summary>
@@ -46,19 +40,18 @@ namespace InvokeLibQxt {
             PInvoker.Marshal.IPin _port_pin = default(PInvoker.Marshal.IPin);
             global::System.IntPtr _port_native;
             try {
-                qxt_douts_supervision_callbackfunction_Delegate.qxt_douts_supervision_callbackfunction_NativeDelegate _nativeDelegate = this._nativeDelegate;
                 // A null port gives a null pinnable, and zero is passed on.
-                _port_pinnable = ((PInvoker.Marshal.IPinnable)(port));
-                _port_native = ((global::System.IntPtr)(0));
-                if ((_port_pinnable != null)) {
+                _port_pinnable = port;
+                _port_native = global::System.IntPtr.Zero;
+                if (_port_pinnable != null) {
                     // The pin is held for the duration of the native call and disposed in finally.
                     _port_pin = _port_pinnable.Pin();
                     _port_native = _port_pin.Pointer;
                 }
-                _nativeDelegate(_port_native);
+                this._nativeDelegate(_port_native);
             }
             finally {
-                if ((_port_pin != null)) {
+                if (_port_pin != null) {
                     _port_pin.Dispose();
                 }
             }

@@ -26,15 +26,9 @@ namespace InvokeLibQxt {
         /// </summary>
         private void InvokeInternal([System.Runtime.InteropServices.InAttribute()] System.IntPtr intHand) {
             this.ReleasePins();
-            try {
-                intHandler _intHand_unmarshaled;
-                global::System.IntPtr _intHand_native_in = intHand;
-                // Zero becomes a null argument for the handler.
-                _intHand_unmarshaled = (_intHand_native_in == global::System.IntPtr.Zero ? default(intHandler) : new intHandler(_intHand_native_in));
-                this._managedDelegate(_intHand_unmarshaled);
-            }
-            finally {
-            }
+            // Zero becomes a null argument for the handler.
+            intHandler _intHand_unmarshaled = (intHand == global::System.IntPtr.Zero ? default(intHandler) : new intHandler(intHand));
+            this._managedDelegate(_intHand_unmarshaled);
         }
         
         /// <summary>
@@ -48,19 +42,18 @@ namespace InvokeLibQxt {
             PInvoker.Marshal.IPin _intHand_pin = default(PInvoker.Marshal.IPin);
             global::System.IntPtr _intHand_native;
             try {
-                qxt_std_interrupts_interruptHandler_Delegate.qxt_std_interrupts_interruptHandler_NativeDelegate _nativeDelegate = this._nativeDelegate;
-                _intHand_pinnable = ((PInvoker.Marshal.IPinnable)(intHand));
-                _intHand_native = ((global::System.IntPtr)(0));
-                if ((_intHand_pinnable != null)) {
+                _intHand_pinnable = intHand;
+                _intHand_native = global::System.IntPtr.Zero;
+                if (_intHand_pinnable != null) {
                     // The pin stays in place for the native call and is disposed in finally.
                     _intHand_pin = _intHand_pinnable.Pin();
                     _intHand_native = _intHand_pin.Pointer;
                 }
                 // A null intHand reaches native code as a zero pointer.
-                _nativeDelegate(_intHand_native);
+                this._nativeDelegate(_intHand_native);
             }
             finally {
-                if ((_intHand_pin != null)) {
+                if (_intHand_pin != null) {
                     _intHand_pin.Dispose();
                 }
             }
