@@ -8,10 +8,10 @@ namespace InvokeLibQxt
 	public class qxt_width_detection_Callback_function_Delegate : DelegatePtr
 	{
 		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-		private delegate void f([In] IntPtr parameter1);
+		private delegate void qxt_width_detection_Callback_function_NativeDelegate([In] IntPtr parameter1);
 		
 		private qxt_width_detection_Callback_function_DelegateHandler _managedDelegate;
-		private f _nativeDelegate;
+		private qxt_width_detection_Callback_function_NativeDelegate _nativeDelegate;
         
 		private void InvokeInternal([In] IntPtr parameter1)
 		{
@@ -20,22 +20,21 @@ namespace InvokeLibQxt
 			ReleasePins();
 			// A null native pointer reaches the handler as null rather than as a wrapper around
 			// address zero.
-			using (ArrayPtr<int> ptr_int_1 = ((parameter1 != IntPtr.Zero) ? new ArrayPtr<int>(parameter1) : null))
+			using (ArrayPtr<int> array = parameter1 != IntPtr.Zero ? new ArrayPtr<int>(parameter1) : null)
 			{
-				_managedDelegate.Invoke(ptr_int_1);
+				_managedDelegate.Invoke(array);
 			}
 		}
 		
 		public void Invoke([In] ArrayPtr<int> parameter1)
 		{
 			ReleasePins();
-			f nativeDelegate = _nativeDelegate;
-			IPinnable pinnable_int_ = parameter1;
+			IPinnable pinnable = parameter1;
 			// The pin lasts only for the native call; a null array is passed as a zero pointer.
-			using (IPin ipin_int_ = ((pinnable_int_ != null) ? pinnable_int_.Pin() : null))
+			using (IPin pin = pinnable != null ? pinnable.Pin() : null)
 			{
-				IntPtr ptr = ((ipin_int_ != null) ? ipin_int_.Pointer : IntPtr.Zero);
-				nativeDelegate(ptr);
+				IntPtr ptr = pin != null ? pin.Pointer : IntPtr.Zero;
+				_nativeDelegate(ptr);
 			}
 		}
 		
@@ -43,13 +42,13 @@ namespace InvokeLibQxt
 		{
 			// Wraps an existing native function so Invoke can call it; the handler is pointed back
 			// at Invoke.
-			this._nativeDelegate = (f)Marshal.GetDelegateForFunctionPointer(pointer, typeof(f));
+			this._nativeDelegate = (qxt_width_detection_Callback_function_NativeDelegate)Marshal.GetDelegateForFunctionPointer(pointer, typeof(qxt_width_detection_Callback_function_NativeDelegate));
 			this._managedDelegate = Invoke;
 		}
 		
 		public qxt_width_detection_Callback_function_Delegate(IntPtr pointer) : base(pointer)
 		{
-			this._nativeDelegate = (f)Marshal.GetDelegateForFunctionPointer(pointer, typeof(f));
+			this._nativeDelegate = (qxt_width_detection_Callback_function_NativeDelegate)Marshal.GetDelegateForFunctionPointer(pointer, typeof(qxt_width_detection_Callback_function_NativeDelegate));
 			this._managedDelegate = Invoke;
 		}
 		
